@@ -7,11 +7,11 @@ using SolneDor.Data.SQLServer;
 
 namespace SolneDor.Data.AspNetCache
 {
-    public class AspNetCacheCatalogProvider : ICatalogProvider
+    public class AspNetCacheCatalogProvider : CatalogProviderAbstract, ICatalogProvider
     {
         #region ICatalogProvider Members
 
-        public Catalog GetCatalog()
+        public override Catalog GetCatalog()
         {
             // This only works inside an ASP.NET request, since HttpContext.Current is null
             // elsewhere.
@@ -31,7 +31,7 @@ namespace SolneDor.Data.AspNetCache
             return catalog;
         }
 
-        public IList<CatalogItem> GetItemsByCategoryId(string categoryId)
+        public override IList<CatalogItem> GetItemsByCategoryId(string categoryId)
         {
             Cache cache = HttpContext.Current.Cache;
             // Category ids are used directly as cache keys. Whatever is stored under the key must
@@ -47,7 +47,7 @@ namespace SolneDor.Data.AspNetCache
             return items;
         }
 
-        public void InsertCatalogItem(string categoryId, CatalogItem item)
+        public override void InsertCatalogItem(string categoryId, CatalogItem item)
         {
             Cache cache = HttpContext.Current.Cache;
             IList<CatalogItem> items = (IList<CatalogItem>)cache.Get(categoryId);

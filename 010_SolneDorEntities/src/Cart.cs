@@ -52,7 +52,7 @@ namespace SolneDor.Entities
                 // At quantity 1 the line is dropped rather than kept at zero.
                 if ((storedItems.First().Quantity == 1))
                 {
-                    this._items.Remove(item);
+                    this._items.Remove(storedItems.First());
                 }
                 else
                 {
