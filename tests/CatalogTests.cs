@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Web;
 using Xunit;
@@ -34,20 +33,10 @@ public class CatalogTests
         Assert.Empty(provider.GetItemsByCategoryId("BOOKS"));
     }
 
-    static void StartRequest()
-    {
-        System.AppDomain.CurrentDomain.SetData(".appPath", System.AppDomain.CurrentDomain.BaseDirectory);
-        System.AppDomain.CurrentDomain.SetData(".appVPath", "/");
-        // Each test is a new application, with an empty ASP.NET cache.
-        foreach (System.Collections.DictionaryEntry entry in HttpRuntime.Cache)
-            HttpRuntime.Cache.Remove((string)entry.Key);
-        HttpContext.Current = new HttpContext(new HttpRequest("Default.aspx", "http://localhost/Default.aspx", ""), new HttpResponse(TextWriter.Null));
-    }
-
     [Fact]
     public void VelocityDemoAspNetCacheServesTheSecondReadAndInsertedItems()
     {
-        StartRequest();
+        AspNetHost.StartRequest();
         var provider = new VelocityDemoAspNet();
         Assert.Same(provider.GetCatalog(), provider.GetCatalog());
         provider.InsertCatalogItem("MP3", new VelocityDemoItem { ProductId = "MP3NEW" });
@@ -60,7 +49,7 @@ public class CatalogTests
     [Fact]
     public void SolneDorAspNetCacheServesTheSecondReadAndInsertedItems()
     {
-        StartRequest();
+        AspNetHost.StartRequest();
         var provider = new SolneDorAspNet();
         Assert.Same(provider.GetCatalog(), provider.GetCatalog());
         provider.InsertCatalogItem("GAM", new CatalogItem { ProductId = "GAMNEW" });

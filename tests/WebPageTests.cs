@@ -1,4 +1,3 @@
-using System.IO;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
@@ -12,10 +11,8 @@ public class WebPageTests
 {
     public WebPageTests()
     {
-        HttpContext context = new HttpContext(new HttpRequest("Default.aspx", "http://localhost/Default.aspx", ""), new HttpResponse(TextWriter.Null));
-        SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("session1", new SessionStateItemCollection(),
+        SessionStateUtility.AddHttpSessionStateToContext(AspNetHost.StartRequest(), new HttpSessionStateContainer("session1", new SessionStateItemCollection(),
             new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-        HttpContext.Current = context;
     }
 
     class FeatureDemoDefault : VelocityDemo.Web.FeatureDemo._Default
