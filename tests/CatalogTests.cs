@@ -30,6 +30,8 @@ public class CatalogTests
         Assert.Equal(332, tvs.Count);
         Assert.Equal("TV0332", tvs[331].ProductId);
         Assert.All(tvs, tv => Assert.Equal(tv.IsPromo, tv.Tags.EndsWith(",PROMO")));
+        Assert.Contains(provider.GetItemsByCategoryId("CAM"), camera => camera.Tags == "10");
+        Assert.Contains(provider.GetItemsByCategoryId("GAM"), game => game.Tags == "sport");
         Assert.Empty(provider.GetItemsByCategoryId("BOOKS"));
     }
 

@@ -62,7 +62,7 @@ namespace SolneDor.Data.SQLServer
                                                		new ItemTag {Tag = "10", Text = "10GB"},
                                                		new ItemTag {Tag = "20", Text = "20GB"},
                                                		new ItemTag {Tag = "30", Text = "30GB"},
-                                               		new ItemTag {Tag = "80", Text = "8GB"}
+                                               		new ItemTag {Tag = "80", Text = "80GB"}
                                                	}
                            };
 
@@ -163,7 +163,7 @@ namespace SolneDor.Data.SQLServer
 
                 var screenTech = gvScreenTechs[random.Next(0, 3)];
 
-                var desc = String.Format("TV Color {0} {1}'' {2} Scart - HDMI - S-Video - USB - Component 2 years warranty", screenTech, sizes[random.Next(0, 4)], gvResolutions[random.Next(0, 5)]);
+                var desc = String.Format("TV Color {0} {1}'' {2} Scart - HDMI - S-Video - USB - Component 2 years warranty", screenTech, sizes[random.Next(0, 5)], gvResolutions[random.Next(0, 6)]);
 
                 // Cycles the image number through 1..19; the first pass starts at 1 and after 19
                 // it wraps back to 1, so item 20 reuses TV_ProductImage1.jpg.
@@ -188,8 +188,8 @@ namespace SolneDor.Data.SQLServer
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("TV_ProductImage{0}.jpg", counter.ToString()),
                                      Tags = tags,
-                                     UnitPrice = prices[random.Next(0, 9)],
-                                     UnitsInStock = availableInthings[random.Next(0, 9)],
+                                     UnitPrice = prices[random.Next(0, 10)],
+                                     UnitsInStock = availableInthings[random.Next(0, 10)],
                                      IsPromo = promo
                                  });
 
@@ -228,7 +228,7 @@ namespace SolneDor.Data.SQLServer
 
             for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
             {
-                var tRes = resolution[random.Next(0, 5)];
+                var tRes = resolution[random.Next(0, 6)];
 
                 // The format arguments are placed out of order: {1} is the megapixel value and {0}
                 // is the display size, giving for example "Camera 8 Mega Pixel, display 2.5'',
@@ -250,8 +250,8 @@ namespace SolneDor.Data.SQLServer
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("CAM_ProductImage{0}.jpg", counter.ToString()),
                                      Tags = tRes,
-                                     UnitPrice = PriceList[random.Next(0, 9)],
-                                     UnitsInStock = availableInthings[random.Next(0, 9)]
+                                     UnitPrice = PriceList[random.Next(0, 10)],
+                                     UnitsInStock = availableInthings[random.Next(0, 10)]
                                  });
             }
 
@@ -311,8 +311,8 @@ namespace SolneDor.Data.SQLServer
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("MP3_ProductImage{0}.jpg", counter.ToString()),
                                      Tags = cDisk,
-                                     UnitPrice = PriceList[random.Next(0, 9)],
-                                     UnitsInStock = availableInthings[random.Next(0, 9)]
+                                     UnitPrice = PriceList[random.Next(0, 10)],
+                                     UnitsInStock = availableInthings[random.Next(0, 10)]
                                  });
             }
 
@@ -354,9 +354,9 @@ namespace SolneDor.Data.SQLServer
             for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
             {
                 var tRes =
-                    gvResolution[random.Next(0, 5)];
+                    gvResolution[random.Next(0, 6)];
 
-                var desc = String.Format("Game for {0}, genre: {1}", platforms[random.Next(0, 5)], tRes);
+                var desc = String.Format("Game for {0}, genre: {1}", platforms[random.Next(0, 6)], tRes);
 
                 // The same 1..19 image cycle, using GAM_ProductImageN.jpg names.
                 if (counter >= 19)                
@@ -370,8 +370,8 @@ namespace SolneDor.Data.SQLServer
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("GAM_ProductImage{0}.jpg", counter.ToString()),
                                      Tags = tRes,
-                                     UnitPrice = PriceList[random.Next(0, 9)],
-                                     UnitsInStock = availableInthings[random.Next(0, 9)]
+                                     UnitPrice = PriceList[random.Next(0, 10)],
+                                     UnitsInStock = availableInthings[random.Next(0, 10)]
                                  });
             }
 
