@@ -80,7 +80,7 @@ namespace VelocityDemo.Data.SQLServer
             for (int i = 1; i < 333; i++)
             {
                 desc = string.Format("TV Color {0} {1}'' {2} Scart - HDMI - S-Video - USB - Component 2 years warranty", 
-                    type[rnd.Next(0, 5)], sizes[rnd.Next(0, 4)].ToString(), resolution[rnd.Next(0, 5)]);
+                    type[rnd.Next(0, 6)], sizes[rnd.Next(0, 5)].ToString(), resolution[rnd.Next(0, 6)]);
                 // Cycles the image suffix through 1 to 19. Item 1 gets image 1, item 19 gets image
                 // 19, and item 20 wraps back to image 1. Image files numbered 1 to 19 must exist
                 // for each prefix.
@@ -97,8 +97,8 @@ namespace VelocityDemo.Data.SQLServer
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("TV_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
-                    UnitPrice = prices[rnd.Next(0, 9)],
-                    UnitsInStock = stock[rnd.Next(0, 9)]
+                    UnitPrice = prices[rnd.Next(0, 10)],
+                    UnitsInStock = stock[rnd.Next(0, 10)]
                 });
             }
             return tvs;
@@ -126,7 +126,7 @@ namespace VelocityDemo.Data.SQLServer
                 // decimal ToString uses the current culture, so the decimal separator can differ
                 // between machines.
                 desc = string.Format("Camera {1}, display {0}'', USB, 2 years warranty",
-                    sizes[rnd.Next(0, 4)].ToString(), resolution[rnd.Next(0, 5)]);
+                    sizes[rnd.Next(0, 4)].ToString(), resolution[rnd.Next(0, 6)]);
                 if (imgFileNameSuffix < 19)
                     imgFileNameSuffix++;
                 else
@@ -138,8 +138,8 @@ namespace VelocityDemo.Data.SQLServer
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("CAM_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
-                    UnitPrice = prices[rnd.Next(0, 9)],
-                    UnitsInStock = stock[rnd.Next(0, 9)]
+                    UnitPrice = prices[rnd.Next(0, 10)],
+                    UnitsInStock = stock[rnd.Next(0, 10)]
                 });
             }
             return cameras;
@@ -175,8 +175,8 @@ namespace VelocityDemo.Data.SQLServer
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("MP3_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
-                    UnitPrice = prices[rnd.Next(0, 9)],
-                    UnitsInStock = stock[rnd.Next(0, 9)]
+                    UnitPrice = prices[rnd.Next(0, 10)],
+                    UnitsInStock = stock[rnd.Next(0, 10)]
                 });
             }
             return mp3s;
@@ -201,7 +201,7 @@ namespace VelocityDemo.Data.SQLServer
             for (int i = 1; i < 333; i++)
             {
                 desc = string.Format("Game for {0}, genre: {1}", 
-                    platformType[rnd.Next(0, 5)], gameType[rnd.Next(0, 5)]);
+                    platformType[rnd.Next(0, 6)], gameType[rnd.Next(0, 6)]);
                 if (imgFileNameSuffix < 19)
                     imgFileNameSuffix++;
                 else
@@ -213,8 +213,8 @@ namespace VelocityDemo.Data.SQLServer
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("GAM_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
-                    UnitPrice = prices[rnd.Next(0, 9)],
-                    UnitsInStock = stock[rnd.Next(0, 9)]
+                    UnitPrice = prices[rnd.Next(0, 10)],
+                    UnitsInStock = stock[rnd.Next(0, 10)]
                 });
             }
             return games;
