@@ -194,6 +194,8 @@ public class SampleClientTests : IDisposable
 
         Find<RadioButton>("optUseMultipleServerCluster").Checked = true;
         Assert.Empty(Click("btnLoadFakeDataHA"));
+        // The performance tests' count does not change the HA test's ten items.
+        Find<TrackBar>("trackBar1").Value = 2500;
         Assert.Empty(Click("btnStartTestHA"));
         Assert.Equal(Enumerable.Range(0, 10).Select(i => "Item" + i + " - SampleItemValue" + i), Items("lstHATest"));
     }

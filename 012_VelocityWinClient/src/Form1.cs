@@ -628,9 +628,9 @@ namespace VelocityWinClient
 
             this.lstHATest.Items.Clear();
 
-            // This relies on the count of 10 set by Load fake data. A missing item throws and
-            // stops the listing partway.
-            for (int i = 0; i < this.trackBar1.Value; i++)
+            // This reads the 10 items that Load fake data puts, whatever the client features'
+            // slider shows now. A missing item throws and stops the listing partway.
+            for (int i = 0; i < 10; i++)
             {
                 string value = (string)myCache.Get(string.Format("Item{0}", i));
 
