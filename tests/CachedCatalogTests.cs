@@ -37,6 +37,10 @@ public class CachedCatalogTests
         Assert.Contains(games, game => game.ProductId == "GAM9999");
 
         Assert.Empty(CatalogManager.GetItemsByCategory("BOOKS"));
+
+        // An insert into a category not loaded yet keeps the database's items.
+        CatalogManager.InsertCatalogItem("CAM", new VelocityDemoItem { ProductId = "CAM9999" });
+        Assert.Equal(333, CatalogManager.GetItemsByCategory("CAM").Count);
     }
 
     [Fact]
@@ -66,6 +70,10 @@ public class CachedCatalogTests
         Assert.Equal(334, provider.GetItemsByCategoryId("TV").Count);
         Assert.Contains(provider.GetItemsByTag("TV", "promo"), tv => tv.ProductId == "TV9999");
         Assert.DoesNotContain(provider.GetItemsByTag("TV", "promo"), tv => tv.ProductId == "TV9998");
+
+        // An insert into a category not loaded yet keeps the database's items.
+        provider.InsertCatalogItem("CAM", new SolneDorItem { ProductId = "CAM9999" }, "10");
+        Assert.Equal(333, provider.GetItemsByCategoryId("CAM").Count);
     }
 
     [Fact]

@@ -68,7 +68,9 @@ namespace VelocityDemo.Data.Velocity
         public override void InsertCatalogItem(string categoryId, CatalogItem item)
         {
             // Writes to the cache only, so the item appears in its category's region but never in
-            // SQL.
+            // SQL. The category is loaded first, so a region made by this insert does not hide
+            // the database's items.
+            GetItemsByCategoryId(categoryId);
             _helper.PutInCache(item.ProductId, item, categoryId);
         }
     }

@@ -71,11 +71,14 @@ namespace SolneDor.Data.Velocity
 
         public void InsertCatalogItem(string categoryId, CatalogItem item)
         {
+            // The category is loaded first, so its region exists and keeps the database's items.
+            GetItemsByCategoryId(categoryId);
             _helper.PutInCache(item.ProductId, item, categoryId);
         }
 
         public void InsertCatalogItem(string categoryId, CatalogItem item, string tags)
         {
+            GetItemsByCategoryId(categoryId);
             _helper.PutInCache(item.ProductId, item, categoryId, tags);
         }
 
