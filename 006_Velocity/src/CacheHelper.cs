@@ -15,15 +15,21 @@ public class CacheHelper
         _cache = GetCache(_cacheName);
     }
 
+    /// <summary>
+    /// Made once and shared, so a new helper opens no new cluster connections.
+    /// </summary>
+    private static DataCacheFactory _factory;
+
     private static DataCache GetCache(string cacheName)
     {
         // Specify the node host name and cache port; use the default connection settings.
         DataCacheServerEndpoint[] servers = new DataCacheServerEndpoint[]{
             new DataCacheServerEndpoint("localhost",22233, "DistributedCacheService")
         };
-        DataCacheFactory dcf = new DataCacheFactory(servers, true, false);
+        if (_factory == null)
+            _factory = new DataCacheFactory(servers, true, false);
 
-        return dcf.GetCache(cacheName);
+        return _factory.GetCache(cacheName);
     }
 
     public object GetFromCache(string key)

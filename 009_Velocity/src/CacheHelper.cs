@@ -21,11 +21,17 @@ using SolneDor.Entities;
 			_cache = GetCache(_cacheName);
 		}
 
+		/// <summary>
+		/// Made once and shared, so a new instance opens no new cluster connections.
+		/// </summary>
+		static DataCacheFactory _factory;
+
 		static DataCache GetCache(string cacheName)
 		{
-			DataCacheFactory factory = new DataCacheFactory();
-			DataCache cache = factory.GetCache(cacheName);
-			return factory.GetCache(cacheName);
+			if (_factory == null)
+				_factory = new DataCacheFactory();
+			DataCache cache = _factory.GetCache(cacheName);
+			return _factory.GetCache(cacheName);
 		}
 
 		public object GetFromCache(string key)
