@@ -24,13 +24,16 @@ namespace VelocityDemo.Web.FeatureDemo
             // disable local caching and ignore any client security settings
             fc.LocalCacheProperties = new DataCacheLocalCacheProperties();
             fc.SecurityProperties = new DataCacheSecurity(DataCacheSecurityMode.None, DataCacheProtectionLevel.None);
-            // A new factory is built on every click; nothing is kept between requests.
-            DataCacheFactory fact = new DataCacheFactory(fc);
-            DataCache myCache = fact.GetCache("DemoCache");
+            // A new factory is built on every click and disposed after it; nothing is kept between
+            // requests.
+            using (DataCacheFactory fact = new DataCacheFactory(fc))
+            {
+                DataCache myCache = fact.GetCache("DemoCache");
 
-            // Put overwrites any existing "Value1" in "DemoCache", so only the last stored text is
-            // kept.
-            myCache.Put("Value1", TextBox1.Text);
+                // Put overwrites any existing "Value1" in "DemoCache", so only the last stored text
+                // is kept.
+                myCache.Put("Value1", TextBox1.Text);
+            }
             TextBox1.Text = "";
         }
 
@@ -45,11 +48,14 @@ namespace VelocityDemo.Web.FeatureDemo
             // disable local caching and ignore any client security settings
             fc.LocalCacheProperties = new DataCacheLocalCacheProperties();
             fc.SecurityProperties = new DataCacheSecurity(DataCacheSecurityMode.None, DataCacheProtectionLevel.None);
-            DataCacheFactory fact = new DataCacheFactory(fc);
-            DataCache myCache = fact.GetCache("DemoCache");
+            string result;
+            using (DataCacheFactory fact = new DataCacheFactory(fc))
+            {
+                DataCache myCache = fact.GetCache("DemoCache");
 
-            // The cache name and key must match those used in btnPut_Click, or Get returns null.
-            string result = (string)myCache.Get("Value1");
+                // The cache name and key must match those used in btnPut_Click, or Get returns null.
+                result = (string)myCache.Get("Value1");
+            }
             // Get returns null for a missing key, shown as "(null)" instead of an empty label.
             if (result == null)
             {

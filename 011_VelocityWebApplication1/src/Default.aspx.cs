@@ -16,17 +16,19 @@ namespace VelocityWebApplication1
         }
         /// <summary>
         /// Builds a new factory on every click, so each put opens its own connection to the cluster
-        /// instead of reusing one across requests.
+        /// and closes it when the put is done.
         /// </summary>
         protected void btnPut_Click(object sender, EventArgs e)
         {
             DataCacheServerEndpoint[] clusterEndpoints = GetClusterEndpoints();
 
-            DataCacheFactory dataCacheFactory = new DataCacheFactory(clusterEndpoints, true, false);
-            DataCache cache = dataCacheFactory.GetCache("DemoCache");
-            // Put overwrites any existing entry under the same key, so the cache holds only the
-            // latest text typed by any user.
-            cache.Put("Value1", TextBox1.Text);
+            using (DataCacheFactory dataCacheFactory = new DataCacheFactory(clusterEndpoints, true, false))
+            {
+                DataCache cache = dataCacheFactory.GetCache("DemoCache");
+                // Put overwrites any existing entry under the same key, so the cache holds only the
+                // latest text typed by any user.
+                cache.Put("Value1", TextBox1.Text);
+            }
             TextBox1.Text = "";
         }
         protected void btnGet_Click(object sender, EventArgs e)
@@ -34,11 +36,14 @@ namespace VelocityWebApplication1
                 lblResult.Text = "";
                 DataCacheServerEndpoint[] clusterEndpoints = GetClusterEndpoints();
 
-                DataCacheFactory dataCacheFactory = new DataCacheFactory(clusterEndpoints, true, false);
-                DataCache cache = dataCacheFactory.GetCache("DemoCache");
-                // Get returns null when the key was never stored or has been removed, which the
-                // branch below shows as "(null)".
-                var o = cache.Get("Value1");
+                object o;
+                using (DataCacheFactory dataCacheFactory = new DataCacheFactory(clusterEndpoints, true, false))
+                {
+                    DataCache cache = dataCacheFactory.GetCache("DemoCache");
+                    // Get returns null when the key was never stored or has been removed, which the
+                    // branch below shows as "(null)".
+                    o = cache.Get("Value1");
+                }
                 if (o == null)
                 {
                     lblResult.Text = "(null)";                    

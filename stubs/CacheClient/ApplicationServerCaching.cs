@@ -53,7 +53,7 @@ namespace Microsoft.ApplicationServer.Caching
         public DataCacheNotificationProperties NotificationProperties { get; set; }
     }
 
-    public class DataCacheFactory
+    public class DataCacheFactory : IDisposable
     {
         readonly DataCacheFactoryConfiguration configuration;
 
@@ -73,6 +73,9 @@ namespace Microsoft.ApplicationServer.Caching
             string endpoints = string.Join(",", configuration.Servers.Select(server => server.Name));
             return new DataCache(endpoints, cacheName, configuration.NotificationProperties);
         }
+
+        /// <summary>The client holds no connections to close; the cluster keeps its data.</summary>
+        public void Dispose() { }
     }
 
     [Flags]

@@ -17,7 +17,7 @@ namespace Microsoft.Data.Caching
         }
     }
 
-    public class DataCacheFactory
+    public class DataCacheFactory : IDisposable
     {
         readonly string endpoints;
 
@@ -30,6 +30,9 @@ namespace Microsoft.Data.Caching
         {
             return new DataCache(new Later.DataCache(endpoints, cacheName, null));
         }
+
+        /// <summary>The client holds no connections to close; the cluster keeps its data.</summary>
+        public void Dispose() { }
     }
 
     public class DataCacheException : Exception
