@@ -1,5 +1,6 @@
 // Stand-in for the distributed cache client and its cache cluster (see Store.cs): the client API
-// that 007, 009 and 012 call, with those members only.
+// that VelocityDemo.Web.FeatureDemo, SolneDor.Data.Velocity and VelocityWinClient call, with those
+// members only.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,6 @@
 // Stand-in for the distributed cache client and its cache cluster (see Store.cs): the earlier
-// client API that 006 and 011 call, handing on to the same store as the later one.
+// client API that VelocityDemo.Data.Velocity and VelocityWebApplication1 call, handing on to the
+// same store as the later one.
 using System;
 using System.Collections.Generic;
 using System.Linq;
