@@ -183,7 +183,7 @@ public class SampleClientTests : IDisposable
         Assert.StartsWith("2500 items retrieved from cache.", lines[5]);
         Assert.Equal(7, lines.Count);
 
-        Click("button1");
+        Click("btnClearAll");
         Assert.Empty(Items("lstLocalCache"));
     }
 

@@ -69,7 +69,7 @@ namespace VelocityWinClient
             this.btnParallelGet = new System.Windows.Forms.Button();
             this.btnParallelPut = new System.Windows.Forms.Button();
             this.btnCreateCacheClient = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnClearAll = new System.Windows.Forms.Button();
             this.lstLocalCache = new System.Windows.Forms.ListBox();
             this.btnLoadFakeData = new System.Windows.Forms.Button();
             this.chkLocalCache = new System.Windows.Forms.CheckBox();
@@ -517,7 +517,7 @@ namespace VelocityWinClient
             this.tabPage5.Controls.Add(this.btnParallelGet);
             this.tabPage5.Controls.Add(this.btnParallelPut);
             this.tabPage5.Controls.Add(this.btnCreateCacheClient);
-            this.tabPage5.Controls.Add(this.button1);
+            this.tabPage5.Controls.Add(this.btnClearAll);
             this.tabPage5.Controls.Add(this.lstLocalCache);
             this.tabPage5.Controls.Add(this.btnLoadFakeData);
             this.tabPage5.Controls.Add(this.chkLocalCache);
@@ -659,15 +659,15 @@ namespace VelocityWinClient
             this.btnCreateCacheClient.UseVisualStyleBackColor = true;
             this.btnCreateCacheClient.Click += new System.EventHandler(this.btnCreateCacheClient_Click);
             // 
-            // button1
+            // btnClearAll
             // 
-            this.button1.Location = new System.Drawing.Point(6, 127);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(120, 31);
-            this.button1.TabIndex = 9;
-            this.button1.Text = "Clear All";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnClearAll.Location = new System.Drawing.Point(6, 127);
+            this.btnClearAll.Name = "btnClearAll";
+            this.btnClearAll.Size = new System.Drawing.Size(120, 31);
+            this.btnClearAll.TabIndex = 9;
+            this.btnClearAll.Text = "Clear All";
+            this.btnClearAll.UseVisualStyleBackColor = true;
+            this.btnClearAll.Click += new System.EventHandler(this.btnClearAll_Click);
             // 
             // lstLocalCache
             // 
@@ -738,7 +738,7 @@ namespace VelocityWinClient
             this.btnLoadFakeDataHA.TabIndex = 7;
             this.btnLoadFakeDataHA.Text = "Load fake data";
             this.btnLoadFakeDataHA.UseVisualStyleBackColor = true;
-            this.btnLoadFakeDataHA.Click += new System.EventHandler(this.button1_Click);
+            this.btnLoadFakeDataHA.Click += new System.EventHandler(this.btnLoadFakeDataHA_Click);
             // 
             // btnStartTestHA
             // 
@@ -855,7 +855,7 @@ namespace VelocityWinClient
         private System.Windows.Forms.Button btnGetByTag4;
         private System.Windows.Forms.RadioButton optUseSingleServerCluster;
         private System.Windows.Forms.RadioButton optUseMultipleServerCluster;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnClearAll;
         private System.Windows.Forms.Button btnCreateCacheClient;
         private System.Windows.Forms.Button btnParallelPut;
         private System.Windows.Forms.Button btnParallelGet;

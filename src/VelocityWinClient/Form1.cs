@@ -567,12 +567,12 @@ namespace VelocityWinClient
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnClearAll_Click(object sender, EventArgs e)
         {
             lstLocalCache.Items.Clear();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLoadFakeDataHA_Click(object sender, EventArgs e)
         {
             // High availability needs the three-server endpoint list. Single-server mode stops
             // here.
