@@ -474,7 +474,7 @@ namespace VelocityWinClient
 
             sw.Stop();
 
-            lstLocalCache.Items.Add(string.Format("Client created. Time elapsed: {1} ms", trackBar1.Value, sw.ElapsedMilliseconds.ToString()));
+            lstLocalCache.Items.Add(string.Format("Client created. Time elapsed: {0} ms", sw.ElapsedMilliseconds.ToString()));
         }
 
         private void btnLoadFakeData_Click(object sender, EventArgs e)
