@@ -141,10 +141,10 @@ namespace SolneDor.Data.SQLServer
                           new decimal(1750),
                           new decimal(1199)            
                       };
-            var availableInthings = new[] { 40, 15, 10, 7, 27, 20, 15, 5, 12, 18 };
+            var stock = new[] { 40, 15, 10, 7, 27, 20, 15, 5, 12, 18 };
             var sizes = new[] { 37, 40, 42, 46, 50 };
-            var gvScreenTechs = new[] { "LCD", "PLASMA", "LED" };
-            var gvResolutions = new[] { "FULL HD", "HD READY", "FULL HD", "HD READY", "FULL HD", "HD READY" };
+            var screenTechs = new[] { "LCD", "PLASMA", "LED" };
+            var resolutions = new[] { "FULL HD", "HD READY", "FULL HD", "HD READY", "FULL HD", "HD READY" };
 
             var counter = 0;
 
@@ -158,12 +158,12 @@ namespace SolneDor.Data.SQLServer
 
             // The loop runs from 1 to 332 inclusive, which gives 332 items and ProductIds ending
             // 0001 to 0332.
-            for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
+            for (var i = 1; i < 333; i++)
             {
 
-                var screenTech = gvScreenTechs[random.Next(0, 3)];
+                var screenTech = screenTechs[random.Next(0, 3)];
 
-                var desc = String.Format("TV Color {0} {1}'' {2} Scart - HDMI - S-Video - USB - Component 2 years warranty", screenTech, sizes[random.Next(0, 5)], gvResolutions[random.Next(0, 6)]);
+                var desc = String.Format("TV Color {0} {1}'' {2} Scart - HDMI - S-Video - USB - Component 2 years warranty", screenTech, sizes[random.Next(0, 5)], resolutions[random.Next(0, 6)]);
 
                 // Cycles the image number through 1..19; the first pass starts at 1 and after 19
                 // it wraps back to 1, so item 20 reuses TV_ProductImage1.jpg.
@@ -183,13 +183,13 @@ namespace SolneDor.Data.SQLServer
                 // "TV0007" and 123 becomes "TV0123".
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "TV", ctlLoop.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "TV", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("TV_ProductImage{0}.jpg", counter.ToString()),
                                      Tags = tags,
                                      UnitPrice = prices[random.Next(0, 10)],
-                                     UnitsInStock = availableInthings[random.Next(0, 10)],
+                                     UnitsInStock = stock[random.Next(0, 10)],
                                      IsPromo = promo
                                  });
 
@@ -205,7 +205,7 @@ namespace SolneDor.Data.SQLServer
         /// </summary>
         private IList<CatalogItem> GetCameras()
         {
-            var PriceList = new[] { new decimal(150),
+            var prices = new[] { new decimal(150),
                           new decimal(180),
                           new decimal(200),
                           new decimal(220),
@@ -216,9 +216,9 @@ namespace SolneDor.Data.SQLServer
                           new decimal(300),
                           new decimal(320)
                       };
-            var availableInthings =
+            var stock =
                 new[] { 27, 15, 10, 8, 27, 20, 15, 5, 12, 18 };
-            var gvSizes = new[] { new decimal(2), new decimal(2.5), new decimal(3), new decimal(3.5) };
+            var sizes = new[] { new decimal(2), new decimal(2.5), new decimal(3), new decimal(3.5) };
             var resolution = new[] { "5", "6", "7", "8", "9", "10" };
 
             var counter = 0;
@@ -226,15 +226,15 @@ namespace SolneDor.Data.SQLServer
             var random = new Random();
             var products = new List<CatalogItem>();
 
-            for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
+            for (var i = 1; i < 333; i++)
             {
-                var tRes = resolution[random.Next(0, 6)];
+                var megaPixels = resolution[random.Next(0, 6)];
 
                 // The format arguments are placed out of order: {1} is the megapixel value and {0}
                 // is the display size, giving for example "Camera 8 Mega Pixel, display 2.5'',
                 // USB, 2 years warranty".
                 var desc = String.Format("Camera {1} Mega Pixel, display {0}'', USB, 2 years warranty",
-                                         gvSizes[random.Next(0, 4)], tRes);
+                                         sizes[random.Next(0, 4)], megaPixels);
 
                 // The same 1..19 image cycle as the televisions, using CAM_ProductImageN.jpg
                 // names.
@@ -245,13 +245,13 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "CAM", ctlLoop.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "CAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("CAM_ProductImage{0}.jpg", counter.ToString()),
-                                     Tags = tRes,
-                                     UnitPrice = PriceList[random.Next(0, 10)],
-                                     UnitsInStock = availableInthings[random.Next(0, 10)]
+                                     Tags = megaPixels,
+                                     UnitPrice = prices[random.Next(0, 10)],
+                                     UnitsInStock = stock[random.Next(0, 10)]
                                  });
             }
 
@@ -266,7 +266,7 @@ namespace SolneDor.Data.SQLServer
         /// </summary>
         private IList<CatalogItem> GetMP3s()
         {
-            var PriceList = new[] { new decimal(45),
+            var prices = new[] { new decimal(45),
                           new decimal(80),
                           new decimal(100),
                           new decimal(115),
@@ -278,8 +278,8 @@ namespace SolneDor.Data.SQLServer
                           new decimal(260)
                       };
 
-            var availableInthings = new[] { 10, 75, 50, 36, 27, 20, 15, 5, 12, 18 };
-            var gvSizes = new[] { new decimal(2), new decimal(2.5), new decimal(3), new decimal(3.5) };
+            var stock = new[] { 10, 75, 50, 36, 27, 20, 15, 5, 12, 18 };
+            var sizes = new[] { new decimal(2), new decimal(2.5), new decimal(3), new decimal(3.5) };
             var disk = new[] { 2, 10, 20, 30, 80 };
 
             var counter = 0;
@@ -288,15 +288,15 @@ namespace SolneDor.Data.SQLServer
             var products = new List<CatalogItem>();
 
 
-            for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
+            for (var i = 1; i < 333; i++)
             {
 
                 // The disk size is turned into a string once so that the description and the tag
                 // use the same text.
-                var cDisk = disk[random.Next(0, 5)].ToString();
+                var diskSize = disk[random.Next(0, 5)].ToString();
 
-                var desc = String.Format("MP3 Player {0} GB, display {1}'', USB, 2 years warranty", cDisk,
-                                         gvSizes[random.Next(0, 4)]);
+                var desc = String.Format("MP3 Player {0} GB, display {1}'', USB, 2 years warranty", diskSize,
+                                         sizes[random.Next(0, 4)]);
 
                 // The same 1..19 image cycle, using MP3_ProductImageN.jpg names.
                 if (counter >= 19)                
@@ -306,13 +306,13 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "MP3", ctlLoop.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "MP3", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("MP3_ProductImage{0}.jpg", counter.ToString()),
-                                     Tags = cDisk,
-                                     UnitPrice = PriceList[random.Next(0, 10)],
-                                     UnitsInStock = availableInthings[random.Next(0, 10)]
+                                     Tags = diskSize,
+                                     UnitPrice = prices[random.Next(0, 10)],
+                                     UnitsInStock = stock[random.Next(0, 10)]
                                  });
             }
 
@@ -328,7 +328,7 @@ namespace SolneDor.Data.SQLServer
         {
             // 19.90m is a decimal literal, so the price is held exactly and not rounded through a
             // double.
-            var PriceList = new[]                                 
+            var prices = new[]                                 
                           {
                               19.90m,
                               new decimal(35),
@@ -342,21 +342,21 @@ namespace SolneDor.Data.SQLServer
                               new decimal(75)
                           };
 
-            var availableInthings = new[] { 40, 15, 10, 7, 27, 20, 15, 5, 12, 18 };
+            var stock = new[] { 40, 15, 10, 7, 27, 20, 15, 5, 12, 18 };
             var platforms = new[] { "XBOX 360", "PSP", "PS2", "PS3", "Nintendo WII", "PC" };
-            var gvResolution = new[] { "arcade", "shooter", "strategy", "simulator", "role-playng", "sport" };
+            var genres = new[] { "arcade", "shooter", "strategy", "simulator", "role-playng", "sport" };
 
             var counter = 0;
 
             var random = new Random();
             var products = new List<CatalogItem>();
 
-            for (var ctlLoop = 1; ctlLoop < 333; ctlLoop++)
+            for (var i = 1; i < 333; i++)
             {
-                var tRes =
-                    gvResolution[random.Next(0, 6)];
+                var genre =
+                    genres[random.Next(0, 6)];
 
-                var desc = String.Format("Game for {0}, genre: {1}", platforms[random.Next(0, 6)], tRes);
+                var desc = String.Format("Game for {0}, genre: {1}", platforms[random.Next(0, 6)], genre);
 
                 // The same 1..19 image cycle, using GAM_ProductImageN.jpg names.
                 if (counter >= 19)                
@@ -365,13 +365,13 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "GAM", ctlLoop.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "GAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("GAM_ProductImage{0}.jpg", counter.ToString()),
-                                     Tags = tRes,
-                                     UnitPrice = PriceList[random.Next(0, 10)],
-                                     UnitsInStock = availableInthings[random.Next(0, 10)]
+                                     Tags = genre,
+                                     UnitPrice = prices[random.Next(0, 10)],
+                                     UnitsInStock = stock[random.Next(0, 10)]
                                  });
             }
 
