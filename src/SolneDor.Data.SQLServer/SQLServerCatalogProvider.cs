@@ -183,7 +183,7 @@ namespace SolneDor.Data.SQLServer
                 // "TV0007" and 123 becomes "TV0123".
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "TV", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "TV", i.ToString().PadLeft(4, '0')),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("TV_ProductImage{0}.jpg", counter.ToString()),
@@ -245,7 +245,7 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "CAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "CAM", i.ToString().PadLeft(4, '0')),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("CAM_ProductImage{0}.jpg", counter.ToString()),
@@ -306,7 +306,7 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "MP3", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "MP3", i.ToString().PadLeft(4, '0')),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("MP3_ProductImage{0}.jpg", counter.ToString()),
@@ -365,7 +365,7 @@ namespace SolneDor.Data.SQLServer
 
                 products.Add(new CatalogItem
                                  {
-                                     ProductId = String.Format("{0}{1}", "GAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                                     ProductId = String.Format("{0}{1}", "GAM", i.ToString().PadLeft(4, '0')),
                                      Description = desc,
                                      Rating = random.Next(0, 5),
                                      ImageFileName = String.Format("GAM_ProductImage{0}.jpg", counter.ToString()),

@@ -93,7 +93,7 @@ namespace VelocityDemo.Data.SQLServer
                 // i = 7 gives "TV0007". Ids stay unique within a call because i is unique.
                 tvs.Add(new CatalogItem()
                 {
-                    ProductId = string.Format("{0}{1}", "TV", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                    ProductId = string.Format("{0}{1}", "TV", i.ToString().PadLeft(4, '0')),
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("TV_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
@@ -134,7 +134,7 @@ namespace VelocityDemo.Data.SQLServer
 
                 cameras.Add(new CatalogItem()
                 {
-                    ProductId = string.Format("{0}{1}", "CAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                    ProductId = string.Format("{0}{1}", "CAM", i.ToString().PadLeft(4, '0')),
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("CAM_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
@@ -171,7 +171,7 @@ namespace VelocityDemo.Data.SQLServer
 
                 mp3s.Add(new CatalogItem()
                 {
-                    ProductId = string.Format("{0}{1}", "MP3", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                    ProductId = string.Format("{0}{1}", "MP3", i.ToString().PadLeft(4, '0')),
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("MP3_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
@@ -209,7 +209,7 @@ namespace VelocityDemo.Data.SQLServer
 
                 games.Add(new CatalogItem()
                 {
-                    ProductId = string.Format("{0}{1}", "GAM", i.ToString().PadLeft(4, "0".ToCharArray()[0])),
+                    ProductId = string.Format("{0}{1}", "GAM", i.ToString().PadLeft(4, '0')),
                     Description = desc,
                     Rating = rnd.Next(0, 5),
                     ImageFileName = string.Format("GAM_ProductImage{0}.jpg", imgFileNameSuffix.ToString()),
