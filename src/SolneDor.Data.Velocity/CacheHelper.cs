@@ -30,7 +30,6 @@ using SolneDor.Entities;
 		{
 			if (_factory == null)
 				_factory = new DataCacheFactory();
-			DataCache cache = _factory.GetCache(cacheName);
 			return _factory.GetCache(cacheName);
 		}
 
@@ -95,7 +94,7 @@ using SolneDor.Entities;
         {
             List<DataCacheTag> lstTags = new List<DataCacheTag>();
             // A tags value of "a,B" gives two tags, "a" and "b"; spaces around commas are kept.
-            foreach(string tag in tags.Split(',').ToList())
+            foreach(string tag in tags.Split(','))
                  lstTags.Add(new DataCacheTag(tag.ToLower()));
             _cache.Put(key, value, lstTags, region);
         }

@@ -25,7 +25,7 @@ namespace SolneDor.Entities
             // Deferred query; each Count() and First() call below re-runs it over the list.
             var storedItems = this._items.Where(i => i.ProductId == item.ProductId);
             
-            if ((storedItems.Count() == 0))
+            if (storedItems.Count() == 0)
             {
                 // Only id, description and price are copied; the new line starts at quantity 1.
                 this._items.Add(new CartItem {
@@ -47,16 +47,16 @@ namespace SolneDor.Entities
         {
              var storedItems = this._items.Where(i => i.ProductId == item.ProductId);
             
-            if ((storedItems.Count() > 0))
+            if (storedItems.Count() > 0)
             {
                 // At quantity 1 the line is dropped rather than kept at zero.
-                if ((storedItems.First().Quantity == 1))
+                if (storedItems.First().Quantity == 1)
                 {
                     this._items.Remove(storedItems.First());
                 }
                 else
                 {
-                    storedItems.First().Quantity =  storedItems.First().Quantity  - 1;
+                    storedItems.First().Quantity -= 1;
                 }
             }
         }
@@ -72,11 +72,7 @@ namespace SolneDor.Entities
         {
             get
             {
-                ReadOnlyCollection<CartItem> result;
-       
-                result = new ReadOnlyCollection<CartItem>(_items);
-                
-                return result;
+                return new ReadOnlyCollection<CartItem>(_items);
             }
         }
         
@@ -87,11 +83,7 @@ namespace SolneDor.Entities
         {
             get
             {
-                decimal result;
-            
-                result = _items.Sum(item => item.Total);
-                
-                return result;
+                return _items.Sum(item => item.Total);
             }
         }
     }
